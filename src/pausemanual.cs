@@ -16,6 +16,8 @@ public class pausemanual : MonoBehaviour
     {
         iss = false;
         ConstantValues.paused = false;
+        CarControll.wn = false;
+        WWFFPP.fn = false;
     }
 
     // Update is called once per frame

@@ -189,7 +189,7 @@ public class JobTests
     }
 
     [Fact]
-    public void CameraFollowsBehindTheCarUntilAWin()
+    public void CameraFollowsBehindTheCarUntilAWinAndAgainInFreeRide()
     {
         Scene level = Load(2);
         Move(level, 0f, 50f, 90f);
@@ -200,5 +200,10 @@ public class JobTests
         Move(level, 20f, 0f, 0f);
         Frames(10);
         AssertAt(level.camera.transform.position, -10f, 10f, 50f);
+        Buttons(level).free();
+        Scene ride = new Scene(Application.loadedLevel);
+        Move(ride, 0f, 50f, 90f);
+        Frames(100);
+        AssertAt(ride.camera.transform.position, -10f, 10f, 50f);
     }
 }
