@@ -24,12 +24,11 @@ while (Application.isPlaying && (line = Console.ReadLine()) != null)
     }
     else if (words[0] == "move")
     {
-        scene.player.transform.position = new Vector3(float.Parse(words[1]), 0f, float.Parse(words[2]));
-        scene.player.transform.eulerAngles = new Vector3(0f, float.Parse(words[3]), 0f);
+        scene.Move(float.Parse(words[1]), float.Parse(words[2]), float.Parse(words[3]));
     }
     else if (words[0] == "finish")
     {
-        scene.player.SendMessage("OnTriggerEnter", scene.destination.GetComponent<Collider>());
+        scene.Finish();
     }
     else
     {

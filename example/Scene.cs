@@ -47,6 +47,20 @@ public class Scene
     }
 
     /// <summary>
+    /// What the engine's physics does to the car: puts it at x, z, turned to yaw degrees.
+    /// </summary>
+    public void Move(float x, float z, float yaw)
+    {
+        player.transform.position = new Vector3(x, 0f, z);
+        player.transform.eulerAngles = new Vector3(0f, yaw, 0f);
+    }
+
+    /// <summary>
+    /// The car enters the destination, as the engine's trigger reports it.
+    /// </summary>
+    public void Finish() => player.SendMessage("OnTriggerEnter", destination.GetComponent<Collider>());
+
+    /// <summary>
     /// The names of the panels that are showing.
     /// </summary>
     public string Shown() => string.Join(", ", panels.Where(p => p.activeSelf).Select(p => p.name));

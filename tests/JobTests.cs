@@ -23,12 +23,6 @@ public class JobTests
 
     static Loadinglevels Buttons(Scene scene) => scene.canvas.GetComponent<Loadinglevels>();
 
-    static void Move(Scene scene, float x, float z, float yaw)
-    {
-        scene.player.transform.position = new Vector3(x, 0f, z);
-        scene.player.transform.eulerAngles = new Vector3(0f, yaw, 0f);
-    }
-
     static void AssertAt(Vector3 p, float x, float y, float z)
     {
         Assert.Equal(x, p.x, 2);
@@ -70,7 +64,7 @@ public class JobTests
         Scene level = Load(2);
         level.player.SendMessage("OnTriggerEnter", level.camera.AddComponent<Collider>());
         Assert.False(CarControll.wn);
-        level.player.SendMessage("OnTriggerEnter", level.destination.GetComponent<Collider>());
+        level.Finish();
         Frames(1);
         Assert.True(CarControll.wn);
         Assert.Equal("Winmenu", level.Shown());
@@ -98,7 +92,7 @@ public class JobTests
         Assert.True(WWFFPP.fn);
         Assert.Equal(0f, Time.timeScale);
         Vector3 camera = level.camera.transform.position;
-        Move(level, 30f, 30f, 0f);
+        level.Move(30f, 30f, 0f);
         Frames(10);
         Assert.Equal(camera, level.camera.transform.position);
     }
@@ -192,17 +186,17 @@ public class JobTests
     public void CameraFollowsBehindTheCarUntilAWinAndAgainInFreeRide()
     {
         Scene level = Load(2);
-        Move(level, 0f, 50f, 90f);
+        level.Move(0f, 50f, 90f);
         Frames(100);
         AssertAt(level.camera.transform.position, -10f, 10f, 50f);
         Assert.Equal(90f, level.camera.transform.eulerAngles.y, 2);
-        level.player.SendMessage("OnTriggerEnter", level.destination.GetComponent<Collider>());
-        Move(level, 20f, 0f, 0f);
+        level.Finish();
+        level.Move(20f, 0f, 0f);
         Frames(10);
         AssertAt(level.camera.transform.position, -10f, 10f, 50f);
         Buttons(level).free();
         Scene ride = new Scene(Application.loadedLevel);
-        Move(ride, 0f, 50f, 90f);
+        ride.Move(0f, 50f, 90f);
         Frames(100);
         AssertAt(ride.camera.transform.position, -10f, 10f, 50f);
     }
