@@ -159,10 +159,11 @@ public class WWFFPP : MonoBehaviour
             }
             time = 0;
             // ti is 1, so this second timeout is final: no bonus button, and the game stops.
+            // The coroutine has no effect and, as WaitForSeconds uses scaled time, which is set
+            // to 0 below, never ends; this branch runs every frame, so it is started only once.
+            if (!fn)
+                StartCoroutine(wait());
             fn = true;
-            // The coroutine finishes without any effect, and WaitForSeconds uses scaled time,
-            // which is set to 0 on the next line.
-            StartCoroutine(wait());
             player.GetComponent<Rigidbody>().isKinematic = true;
             FailMenu.SetActive(true);
             Time.timeScale = 0;
