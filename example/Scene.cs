@@ -34,7 +34,7 @@ public class Scene
             {
                 destination = new GameObject("Destination") { tag = "Finish" };
                 destination.AddComponent<Collider>();
-                WWFFPP timer = canvas.AddComponent<WWFFPP>();
+                LevelTimer timer = canvas.AddComponent<LevelTimer>();
                 timer.Winmenu = Panel("Winmenu");
                 timer.FailMenu = Panel("FailMenu");
                 timer.Pausemenu = Panel("Pausemenu");

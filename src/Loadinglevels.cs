@@ -125,7 +125,7 @@ public class Loadinglevels : MonoBehaviour {
 	}
 	public void extramins()
 	{
-		WWFFPP.prsd = true;
+		LevelTimer.prsd = true;
 	}
 	public void paused()
 	{

@@ -17,7 +17,7 @@ public class pausemanual : MonoBehaviour
         iss = false;
         ConstantValues.paused = false;
         CarControll.wn = false;
-        WWFFPP.fn = false;
+        LevelTimer.fn = false;
     }
 
     // Update is called once per frame

@@ -89,7 +89,7 @@ public class JobTests
         Buttons(level).extramins();
         Frames(1010);
         Assert.Equal("FailMenu", level.Shown());
-        Assert.True(WWFFPP.fn);
+        Assert.True(LevelTimer.fn);
         Assert.Equal(0f, Time.timeScale);
         Vector3 camera = level.camera.transform.position;
         level.Move(30f, 30f, 0f);

@@ -33,7 +33,7 @@ namespace UnityStandardAssets.Utility
 				this.target = null;
 				return;
 			}
-			if (WWFFPP.fn)
+			if (LevelTimer.fn)
 			{
 				this.target = null;
 				return;

@@ -10,7 +10,7 @@ using System.Linq;
 /// Runs the countdown, pause, win and timeout screens each frame, and grants one 20 second bonus
 /// when prsd is set while ti is 0.
 /// </summary>
-public class WWFFPP : MonoBehaviour
+public class LevelTimer : MonoBehaviour
 {
 
     GameObject player;
