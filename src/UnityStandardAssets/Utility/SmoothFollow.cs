@@ -27,7 +27,7 @@ namespace UnityStandardAssets.Utility
 				return;
 			}
 			this.target = GameObject.FindGameObjectWithTag("Player").transform;
-			this.FindTargert();
+			this.FindTarget();
 			if (CarControll.wn)
 			{
 				this.target = null;
@@ -54,7 +54,7 @@ namespace UnityStandardAssets.Utility
 			base.transform.LookAt(this.target);
 		}
 
-		private void FindTargert()
+		private void FindTarget()
 		{
 			if (this.target == null)
 			{
